@@ -36,9 +36,7 @@ namespace Selvolio.Serializations.Xml
         public static T LoadObject<T>(string file)
             where T : class
         {
-            T t;
-
-            t = null;
+            T t = null;
 
             // A missing file returns null instead of throwing, so callers must check the result.
             if (File.Exists(file))
